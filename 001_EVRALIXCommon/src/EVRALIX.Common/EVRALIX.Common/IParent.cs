@@ -1,0 +1,7 @@
+namespace EVRALIX.Common
+{
+	public interface IParent
+	{
+		object Parent { get; set; }
+	}
+}

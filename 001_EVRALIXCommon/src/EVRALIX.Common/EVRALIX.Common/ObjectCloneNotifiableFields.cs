@@ -1,0 +1,9 @@
+using System;
+
+namespace EVRALIX.Common
+{
+	[Serializable]
+	public class ObjectCloneNotifiableFields<T>
+	{
+	}
+}
