@@ -54,12 +54,10 @@ public class ConfigBaseTests
 	public void IsIdentical()
 	{
 		var setting = Make("n", "c");
+		setting.Parent = new object();
 		Assert.True(setting.IsIdentical(Make("n", "c")));
 		Assert.False(setting.IsIdentical(Make("m", "c")));
 		Assert.False(setting.IsIdentical(Make("n", "d")));
-		var other = Make("n", "c");
-		other.Parent = setting;
-		Assert.True(setting.IsIdentical(other));
 	}
 
 	[Fact]

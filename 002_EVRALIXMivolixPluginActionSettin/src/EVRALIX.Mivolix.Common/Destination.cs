@@ -1,0 +1,13 @@
+namespace EVRALIX.Mivolix.Common
+{
+    /// <summary>
+    /// Destination
+    /// </summary>
+    public enum Destination
+    {
+        /// <summary>
+        /// PaperVision.com
+        /// </summary>
+        PaperVisionDotCom,
+    }
+}
