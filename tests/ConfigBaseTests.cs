@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Runtime.Serialization;
 using EVRALIX.Common;
 using Xunit;
 
@@ -23,7 +24,7 @@ public class ConfigBaseTests
 	[Fact]
 	public void ItemErrors()
 	{
-		var setting = new Setting();
+		var setting = (Setting)FormatterServices.GetUninitializedObject(typeof(Setting));
 		Assert.Equal("bad 7", setting.Error("A", "bad {0}", 7));
 		Assert.Equal("bad {0}", setting.Error("B", "bad {0}"));
 		setting.Error("C", " ");

@@ -12,9 +12,9 @@ namespace EVRALIX.Common
 		object parent;
 
 		[NonSerialized]
-		readonly System.Collections.Generic.Dictionary<string, ItemError> itemErrors = new System.Collections.Generic.Dictionary<string, ItemError>();
+		System.Collections.Generic.Dictionary<string, ItemError> itemErrors;
 
-		protected System.Collections.Generic.Dictionary<string, ItemError> ItemErrors => itemErrors;
+		protected System.Collections.Generic.Dictionary<string, ItemError> ItemErrors => itemErrors ?? (itemErrors = new System.Collections.Generic.Dictionary<string, ItemError>());
 
 		public bool IsIdentical(ConfigBase<T> rhs)
 		{
