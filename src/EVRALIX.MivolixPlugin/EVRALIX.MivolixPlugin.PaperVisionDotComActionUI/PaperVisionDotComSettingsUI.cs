@@ -24,9 +24,9 @@ namespace EVRALIX.MivolixPlugin.PaperVisionDotComActionUI
             get => _ucSettings?.Action;
             set
             {
-                if (_ucSettings != null && value != null && value is UploadPaperVisionDotComAction)
+                if (_ucSettings != null && value is UploadPaperVisionDotComAction action)
                 {
-                    _ucSettings.Action = (UploadPaperVisionDotComAction)value;
+                    _ucSettings.Action = action;
                 }
             }
         }
