@@ -115,7 +115,7 @@ namespace EVRALIX.Common
 
 		protected bool IsItemInError(string propertyName)
 		{
-			return ItemErrors.ContainsKey(propertyName) ? ItemErrors[propertyName].Error != null : false;
+			return ItemErrors.ContainsKey(propertyName) && ItemErrors[propertyName].Error != null;
 		}
 
 		#endregion
